@@ -1,0 +1,14 @@
+namespace Pelrenor.PersonalISOGEN.ISOGENControlPanel.SharedComponents
+{
+    /// <summary>
+    /// Defines metadata used in finding the <see cref="IGenericOptionGroupEditProvider"/>.
+    /// </summary>
+    public interface IGenericOptionGroupEditProviderMetadata
+    {
+        /// <summary>
+        /// Gets the priority. (Higher numbers get higher priority)
+        /// </summary>
+        /// <value>The priority.</value>
+        int Priority { get; }
+    }
+}
