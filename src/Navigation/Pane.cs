@@ -4,7 +4,7 @@ using System.Linq;
 using System.Xml.Linq;
 using Pelrenor.PersonalISOGEN.ISOGENControlPanel.Models;
 using System.Diagnostics.CodeAnalysis;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System.Collections.ObjectModel;
 
 namespace Pelrenor.PersonalISOGEN.ISOGENControlPanel.SharedComponents.Navigation

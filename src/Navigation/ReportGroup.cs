@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using Pelrenor.PersonalISOGEN.ISOGENControlPanel.Models;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Pelrenor.PersonalISOGEN.ISOGENControlPanel.SharedComponents.Properties;
 using System.Collections.ObjectModel;
 
