@@ -33,5 +33,26 @@ namespace Pelrenor.PersonalISOGEN.ISOGENControlPanel.SharedComponents.Tests
             Assert.Equal(new[] { true, false }, pane.Children.Select(o => o.ShowShortDescription));
             Assert.Same(pane, ((Option)pane.Children[0]).Parent);
         }
+
+        [Fact]
+        public void ReportsAndSkipsOptionWithUnknownPath()
+        {
+            FakeServices services = FakeServices.Install();
+            var model = new FakeStyleModel();
+            model.Nodes["Drawing/Frame"] = new StyleNode("Drawing/Frame", "Frame");
+            var xml = XElement.Parse(
+                @"<Pane Identifier='3' DisplayName='General' Priority='5' IsDefault='0'><Options>
+                    <Option Path='Drawing/Missing' />
+                    <Option Path='Drawing/Frame' />
+                  </Options></Pane>");
+
+            Pane pane = Pane.LoadFromXElement(xml, model, null);
+
+            Assert.Equal("Frame(Drawing/Frame)", Assert.Single(pane.Children).ToString());
+            SimpleMessage message = Assert.IsType<SimpleMessage>(Assert.Single(services.Messages));
+            Assert.Equal(ErrorLevel.Error, message.Level);
+            Assert.Equal("Error attempting to load General(3).", message.Text);
+            Assert.Equal("Invalid path Drawing/Missing for node General(3)", message.AdditionalInformation);
+        }
     }
 }

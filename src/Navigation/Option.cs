@@ -157,7 +157,7 @@ namespace Pelrenor.PersonalISOGEN.ISOGENControlPanel.SharedComponents.Navigation
                 item = model.GetStyleNode(path);
 
             if (item == null)
-                throw new Exception(string.Format(Properties.Resources.Invalid_Path_Loading_Option, path));
+                throw new Exception(string.Format(Properties.Resources.Invalid_Path_Loading_Option, path, parent));
 
             //Fall back to the display name of the model item.
             if (string.IsNullOrEmpty(displayName))
