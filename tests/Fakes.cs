@@ -13,6 +13,58 @@ using ProjectManagerNet.StyleHandling;
 namespace Pelrenor.PersonalISOGEN.ISOGENControlPanel.SharedComponents.Tests
 {
     /// <summary>
+    /// A navigation category and the style model it loads against.
+    /// </summary>
+    internal static class Sample
+    {
+        public const string Xml =
+            @"<Category Identifier='1' DisplayName='Drawing'><Groups>
+                <ReportGroup Identifier='20' DisplayName='Reports'>
+                  <Reports>
+                    <Report Identifier='CUT'>
+                      <Panes><Pane Identifier='21' DisplayName='Layout' Priority='1' IsDefault='-1'><Options>
+                        <Option Path='Cut/Length' />
+                      </Options></Pane></Panes>
+                      <Attributes>
+                        <Attribute Context='ATTR1' DisplayName='Cut Report' />
+                        <Attribute Context='ATTR2' DisplayName='Cut Text' />
+                      </Attributes>
+                    </Report>
+                    <Report Identifier='MAT' DisplayName='Bill' />
+                  </Reports>
+                  <ATexts><AText Identifier='201' Priority='1' DisplayName='Title' /></ATexts>
+                </ReportGroup>
+                <ReportGroup Identifier='40' DisplayName='Plain'><Reports /></ReportGroup>
+                <Group Identifier='10' DisplayName='Appearance'>
+                  <Panes><Pane Identifier='11' DisplayName='Pipes' Priority='2' IsDefault='-1'><Options>
+                    <Option Path='Pipe/Colour' />
+                    <Option Path='Pipe/Frame' ShowShortDescription='yes' />
+                    <Option Path='Pipe/Colour' DisplayName='Tint' ShowShortDescription='True' />
+                  </Options></Pane></Panes>
+                  <ATexts>
+                    <AText Identifier='101' Priority='1' />
+                    <AText Identifier='102' Priority='2' DisplayName='Label' />
+                  </ATexts>
+                </Group>
+                <Group Identifier='30' DisplayName='Empty'><Panes /><ATexts /></Group>
+              </Groups></Category>";
+
+        public static Category Load()
+        {
+            var model = new FakeStyleModel();
+            model.Properties["Pipe/Colour"] = new StyleProperty("Pipe/Colour", new StyleDescriptor("Style.Pipe.Colour", "Colour"));
+            model.Properties["Cut/Length"] = new StyleProperty("Cut/Length", new StyleDescriptor("Style.Cut.Length", "Length"));
+            model.Nodes["Pipe/Frame"] = new StyleNode("Pipe/Frame", "Frame");
+            model.Reports["CUT"] = new ReportDefinition("CUT", "Cut List", true, null);
+            model.Reports["MAT"] = new ReportDefinition("MAT", "Material", true, null);
+            foreach (int id in new[] { 101, 102, 201 })
+                model.ATexts[id] = new AText(id);
+            model.ProjectManagerStyle.ConfigConnection.ATextDefaults[101] = new ATextDefault("Note");
+            return Category.LoadFromXElement(XElement.Parse(Xml), model, null);
+        }
+    }
+
+    /// <summary>
     /// The caller's part: a style model over dictionaries.
     /// </summary>
     internal class FakeStyleModel : IStyleModel
