@@ -111,8 +111,8 @@ namespace Pelrenor.PersonalISOGEN.ISOGENControlPanel.SharedComponents.Tests
             var reportGroup = (ReportGroup)category.Children[2];
 
             List<IDisplayGroup> unselected = reportGroup.ToDisplayGroups().ToList();
-            List<IDisplayGroup> withoutATexts = category.Children[3].ToDisplayGroups().ToList();
             services.SelectedReport = reportGroup.Reports[0];
+            List<IDisplayGroup> withoutATexts = category.Children[3].ToDisplayGroups().ToList();
             List<IDisplayGroup> selected = reportGroup.ToDisplayGroups().ToList();
 
             Assert.Equal(new[] { "Report_Type", "Alternative_Texts" }, unselected.Select(g => g.DisplayName));

@@ -36,7 +36,7 @@ namespace Pelrenor.PersonalISOGEN.ISOGENControlPanel.SharedComponents.Navigation
         }
 
         /// <summary>
-        /// Order is the report-type pane, then the selected report's panes and attribute panes,
+        /// Order is the report-type pane, then the selected report's panes and attribute panes when it is one of this group's reports,
         /// then alternative texts.
         /// </summary>
         public override IEnumerable<IDisplayGroup> ToDisplayGroups()
@@ -47,11 +47,11 @@ namespace Pelrenor.PersonalISOGEN.ISOGENControlPanel.SharedComponents.Navigation
             result.Add(layoutReportPane);
 
             // The selected report comes from shared navigation state and may belong to another
-            // group; it is used without checking.
+            // group; only one of this group's own reports adds its panes.
             INavigationStateService navigationState = (INavigationStateService)ServiceLocator.Current.GetInstance(typeof(INavigationStateService));
             var selectedReport = navigationState.SelectedReport;
 
-            if (selectedReport != null)
+            if (selectedReport != null && this.Reports.Contains(selectedReport))
             {
                 result.AddRange(selectedReport.Panes);
                 foreach (ReportAttribute attribute in selectedReport.Attributes)

@@ -82,10 +82,9 @@ namespace Pelrenor.PersonalISOGEN.ISOGENControlPanel.SharedComponents.Search
             //Picks up any words after the keyword and attempts to parse them.
             if (keyword.Trim().Equals(_keyword, System.StringComparison.OrdinalIgnoreCase))
             {
-                // The keyword is inserted into the pattern unescaped, so regex characters in a
-                // keyword change what matches. Only the first run of non-space characters after it
-                // is captured.
-                Regex reg = new Regex(@"\s*" + keyword.Trim() + @"\s*(\S+)?");
+                // The keyword is escaped, so regex characters in a keyword match literally. Only the
+                // first run of non-space characters after it is captured.
+                Regex reg = new Regex(@"\s*" + Regex.Escape(keyword.Trim()) + @"\s*(\S+)?");
                 // Keyword and data are joined with no separator, so data "abc" yields the filter
                 // "abc", and any words after the first are dropped.
                 Match m = reg.Match(keyword.Trim() + data.Trim());
