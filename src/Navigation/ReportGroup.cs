@@ -36,8 +36,8 @@ namespace Pelrenor.PersonalISOGEN.ISOGENControlPanel.SharedComponents.Navigation
         }
 
         /// <summary>
-        /// Order is the report-type pane, then the selected report's panes and attribute panes when it is one of this group's reports,
-        /// then alternative texts.
+        /// Order is the report-type pane, then the selected report's panes and attribute panes
+        /// when it is one of this group's reports, then alternative texts.
         /// </summary>
         public override IEnumerable<IDisplayGroup> ToDisplayGroups()
         {
