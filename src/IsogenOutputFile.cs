@@ -62,9 +62,9 @@ namespace Pelrenor.PersonalISOGEN.ISOGENControlPanel.SharedComponents
             }
 
             // The reader is disposed on return, releasing the file handle.
-            using (StreamReader proc3StreamReader = new System.IO.StreamReader(Path))
+            using (StreamReader reader = new System.IO.StreamReader(Path))
             {
-                return proc3StreamReader.ReadToEnd();
+                return reader.ReadToEnd();
             }
         }
     }
