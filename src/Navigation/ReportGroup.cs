@@ -48,7 +48,7 @@ namespace Pelrenor.PersonalISOGEN.ISOGENControlPanel.SharedComponents.Navigation
 
             // The selected report comes from shared navigation state and may belong to another
             // group; only one of this group's own reports adds its panes.
-            INavigationStateService navigationState = (INavigationStateService)ServiceLocator.Current.GetInstance(typeof(INavigationStateService));
+            INavigationStateService navigationState = ServiceLocator.Current.GetInstance<INavigationStateService>();
             var selectedReport = navigationState.SelectedReport;
 
             if (selectedReport != null && this.Reports.Contains(selectedReport))
