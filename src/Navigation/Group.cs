@@ -138,12 +138,12 @@ namespace Pelrenor.PersonalISOGEN.ISOGENControlPanel.SharedComponents.Navigation
                 GetDisplayGroupDisplayables(pane, displayables, filter);
             }
 
-            foreach (IDisplayable altTexts in this.AlternativeTexts)
+            foreach (IDisplayable altText in this.AlternativeTexts)
             {
                 // A null filter accepts every item.
-                if (filter == null || filter(altTexts))
+                if (filter == null || filter(altText))
                 {
-                    displayables.Add(altTexts);
+                    displayables.Add(altText);
                 }
             }
         }
